@@ -27,8 +27,8 @@ namespace file_manager
         {
             _config = config;
 
-            _path = $"{AppDomain.CurrentDomain.BaseDirectory}{_config.LogDirectory}\\{DateTime.Now:yyyy-MM-dd}";
-            _fileName = $"{_path}\\{_config.LogFileName}";
+            _path = $"{AppDomain.CurrentDomain.BaseDirectory}{_config.LogDirectory}{Path.DirectorySeparatorChar}{DateTime.Now:yyyy-MM-dd}";
+            _fileName = $"{_path}{Path.DirectorySeparatorChar}{_config.LogFileName}";
             _logDetail = _config.LogDetailLevel;
 
             try { Directory.CreateDirectory(_path); }

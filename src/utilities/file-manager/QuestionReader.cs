@@ -59,7 +59,7 @@ namespace file_manager
 
             try
             {
-                using (StreamReader r = File.OpenText(_path + (fileName == null ? _config.UserQuestionDirectory : _config.QuestionDirectory) + "\\\\" + (string.IsNullOrEmpty(fileName) ? _fileName : fileName)))
+                using (StreamReader r = File.OpenText(_path + (fileName == null ? _config.UserQuestionDirectory : _config.QuestionDirectory) + Path.DirectorySeparatorChar + (string.IsNullOrEmpty(fileName) ? _fileName : fileName)))
                 {
                     JsonSerializer serializer = new JsonSerializer();
                     questionSet = (Question)serializer.Deserialize(r, typeof(Question));

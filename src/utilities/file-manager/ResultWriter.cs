@@ -24,7 +24,7 @@ namespace file_manager
             _logger = log;
             _config = config;
             _path = System.AppDomain.CurrentDomain.BaseDirectory + _config.ReportDirectory;
-            _fileName = $@"{_path}\{System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss", System.Globalization.CultureInfo.InvariantCulture)}.json";
+            _fileName = $"{_path}{System.IO.Path.DirectorySeparatorChar}{System.DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss", System.Globalization.CultureInfo.InvariantCulture)}.json";
         }
         /// <summary>
         /// Method to write the report file

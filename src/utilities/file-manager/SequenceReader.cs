@@ -55,7 +55,7 @@ namespace file_manager
 
             try
             {
-                using (StreamReader r = File.OpenText(_path + "\\\\" + (string.IsNullOrEmpty(fileName) ? _fileName : fileName)))
+                using (StreamReader r = File.OpenText(_path + Path.DirectorySeparatorChar + (string.IsNullOrEmpty(fileName) ? _fileName : fileName)))
                 {
                     JsonSerializer serializer = new JsonSerializer();
                     questionSet = (Sequence)serializer.Deserialize(r, typeof(Sequence));
