@@ -32,7 +32,7 @@ namespace file_manager.tests
             log.Warning("LogTests", "Warning", "a warning line");
             log.Error("LogTests", "Error", -42, thrown);
 
-            string text = File.ReadAllText(TestSettings.PathOf(Path.Combine(settings.LogDirectory, $"{DateTime.Now:yyyy-MM-dd}"), settings.LogFileName));
+            string text = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings.LogDirectory, $"{DateTime.Now:yyyy-MM-dd}", settings.LogFileName));
             Assert.Equal(debug, text.Contains("LogTests - Debug - a debug line\r"));
             Assert.Equal(warning, text.Contains("LogTests - Warning - a warning line\r"));
             Assert.Contains("LogTests - Error - Error Code:-42 - disk is gone\r", text);
