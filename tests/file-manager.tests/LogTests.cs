@@ -30,11 +30,15 @@ namespace file_manager.tests
 
             log.Debug("LogTests", "Debug", "a debug line");
             log.Warning("LogTests", "Warning", "a warning line");
+            log.Debug("LogTests", "Count", 7);
+            log.Warning("LogTests", "Count", 8);
             log.Error("LogTests", "Error", -42, thrown);
 
             string text = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, settings.LogDirectory, $"{DateTime.Now:yyyy-MM-dd}", settings.LogFileName));
             Assert.Equal(debug, text.Contains("LogTests - Debug - a debug line\r"));
             Assert.Equal(warning, text.Contains("LogTests - Warning - a warning line\r"));
+            Assert.Equal(debug, text.Contains("LogTests - Count - 7\r"));
+            Assert.Equal(warning, text.Contains("LogTests - Count - 8\r"));
             Assert.Contains("LogTests - Error - Error Code:-42 - disk is gone\r", text);
             Assert.Equal(debug, text.Contains(thrown.StackTrace));
         }

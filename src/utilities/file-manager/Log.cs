@@ -50,6 +50,10 @@ namespace file_manager
             {
                 _message = (string)debugMessage;
             }
+            else
+            {
+                _message = debugMessage.ToString();
+            }
 
             try
             {
@@ -72,6 +76,10 @@ namespace file_manager
             if (warningMessage.GetType() == typeof(string))
             {
                 _message = (string)warningMessage;
+            }
+            else
+            {
+                _message = warningMessage.ToString();
             }
 
             try
