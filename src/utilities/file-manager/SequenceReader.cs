@@ -51,14 +51,14 @@ namespace file_manager
         /// <returns>Data converted to domain class.</returns>
         public Sequence Read(string fileName = null)
         {
-            Sequence questionSet = new Sequence();
+            Sequence sequence = new Sequence();
 
             try
             {
                 using (StreamReader r = File.OpenText(_path + Path.DirectorySeparatorChar + (string.IsNullOrEmpty(fileName) ? _fileName : fileName)))
                 {
                     JsonSerializer serializer = new JsonSerializer();
-                    questionSet = (Sequence)serializer.Deserialize(r, typeof(Sequence));
+                    sequence = (Sequence)serializer.Deserialize(r, typeof(Sequence));
                 }
             }
             catch (Exception ex)
@@ -67,7 +67,7 @@ namespace file_manager
                 Environment.Exit(-3006);
             }
 
-            return questionSet;
+            return sequence;
         }
     }
 }
