@@ -10,7 +10,7 @@ namespace file_manager
         /// </summary>
         /// <param name="debugClass">Class the sent the debug message.</param>
         /// <param name="debugMethod">Method the sent the debug message.</param>
-        /// <param name="debugMessage">10 management and debug data.</param>
+        /// <param name="debugMessage">IO management and debug data.</param>
         void Debug(string debugClass, string debugMethod, object debugMessage);
 
         /// <summary>
